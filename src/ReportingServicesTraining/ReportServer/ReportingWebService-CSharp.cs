@@ -128,6 +128,12 @@ namespace ReportingServicesTraining.ReportServer {
     }
     #endregion
 
+    #region ActiveState
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2003/05/reportingservices")]
+    public class ActiveState {
+    }
+    #endregion
+
     #region ExtensionSettings
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2003/05/reportingservices")]
     public class ExtensionSettings {
@@ -267,6 +273,12 @@ namespace ReportingServicesTraining.ReportServer {
         public DataSourceDefinitionOrReference Item;
         
         public DataSetDefinition DataSet;
+    }
+    #endregion
+
+    #region DataSetDefinition
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2003/05/reportingservices")]
+    public class DataSetDefinition {
     }
     #endregion
 
