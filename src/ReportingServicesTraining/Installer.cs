@@ -147,8 +147,12 @@ namespace ReportingServicesTraining
 						System.Threading.Thread.Sleep(100);
 					}
 				}
-				catch
+				catch (Exception e)
 				{
+					// A command that is waited for must run, so one that cannot start fails the
+					// install. One that is not waited for, such as a browser page, is skipped.
+					if (bWaitForExecution)
+						throw new InstallException(commands[i].ToString(), e);
 				}
 			}
 		}

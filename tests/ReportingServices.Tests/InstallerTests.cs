@@ -127,11 +127,15 @@ namespace ReportingServices.Tests
         }
 
         [Fact]
-        public void RunCommandsRunsInOrderWaitsAndSkipsWhatCannotStart()
+        public void RunCommandsRunsInOrderWaitsAndStopsAtWhatCannotStart()
         {
-            new ReportingServicesTraining.Installer().RunCommands(new ArrayList { "osql first", "missing second", "devenv third" });
+            // A command that is waited for and cannot start fails the install; the rest do not run.
+            Assert.Throws<InstallException>(() => new ReportingServicesTraining.Installer().RunCommands(new ArrayList { "osql first", "missing second", "devenv third" }));
+            Assert.Equal(new[] { "osql.exe [first]" }, File.ReadAllLines(log));
 
-            Assert.Equal(new[] { "osql.exe [first]", "devenv.exe [third]" }, File.ReadAllLines(log));
+            // One that is not waited for, such as a page, is skipped.
+            new ReportingServicesTraining.Installer().RunCommands(new ArrayList { "missing page", "devenv fourth" }, false);
+            Assert.Equal(new[] { "osql.exe [first]", "devenv.exe [fourth]" }, Lines(2));
         }
     }
 }
