@@ -18,7 +18,7 @@ namespace ReportingServicesInstaller
             InitializeComponent();
         }
         
-        public override void Install(IDictionary stateServer)
+        public override void Install(IDictionary stateSaver)
         {
             bool bAttach = false;
             bool bDeploy = false;
@@ -30,7 +30,7 @@ namespace ReportingServicesInstaller
             string popup2URL = string.Empty;
             string popup3URL = string.Empty;
             
-            base.Install(stateServer);
+            base.Install(stateSaver);
 
             // Missing parameters are swallowed. Whatever was read before the failure keeps its
             // value and the rest stay empty or false, so a missing DbPath also leaves both flags

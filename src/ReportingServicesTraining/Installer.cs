@@ -26,8 +26,8 @@ namespace ReportingServicesTraining
 		/// <summary>
 		/// The installation event handler
 		/// </summary>
-		/// <param name="stateServer">The state of the installation</param>
-		public override void Install(IDictionary stateServer)
+		/// <param name="stateSaver">The state of the installation</param>
+		public override void Install(IDictionary stateSaver)
 		{
 			// Registry access objects
 			Microsoft.Win32.RegistryKey rkeyCurrent;
@@ -45,7 +45,7 @@ namespace ReportingServicesTraining
 			string sPopup2 = string.Empty;
 			string sPopup3 = string.Empty;
 
-			base.Install (stateServer);
+			base.Install (stateSaver);
 			try
 			{
 				// Get custom action parameters
