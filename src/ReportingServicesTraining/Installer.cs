@@ -83,7 +83,7 @@ namespace ReportingServicesTraining
 			rkeyCurrent = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\VisualStudio\7.1");
 			// The value is prefixed directly to "devenv", so the stored folder must end with a
 			// backslash.
-			String sInstallDir2005 = rkeyCurrent.GetValue("InstallDir").ToString();
+			String sVsInstallDir = rkeyCurrent.GetValue("InstallDir").ToString();
 			rkeyCurrent.Close();
 
 			ArrayList commands = new ArrayList();
@@ -94,7 +94,7 @@ namespace ReportingServicesTraining
 
 			// Deploy report if required
 			if (bDeploy)
-				commands.Add(sInstallDir2005 + @"devenv /deploy Debug """ + sInstallDir + sReportSln);
+				commands.Add(sVsInstallDir + @"devenv /deploy Debug """ + sInstallDir + sReportSln);
 
 			// execute the database and report operations
 			// and wait for their completion
